@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace ZenriLix {
+    public partial class App : Application {
+    }
+}
