@@ -80,6 +80,9 @@ namespace ZenriLix
                     eventLabel.Foreground = Brushes.Orange;
                     break;
                 case "P":
+                    // A negative duration would make the next W or S throw, so it is refused here
+                    // and the keypad's catch shows its message; label and duration stay as they were.
+                    if (e.TextBoxValue < 0) throw new ArgumentOutOfRangeException("e", "The duration can't be negative.");
                     numberLabel.Content = e.TextBoxValue;
                     // This only affects W and S presses that come after it.
                     _animationDuration = e.TextBoxValue;
