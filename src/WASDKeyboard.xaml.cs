@@ -50,18 +50,18 @@ namespace ZenriLix
             buttonAnimation2.To = 1;
             buttonAnimation2.Duration = new Duration(TimeSpan.FromSeconds(5));
 
-            ColorAnimation backgroundColorAnimation = new ColorAnimation();
-            backgroundColorAnimation.From = Colors.HotPink;
-            backgroundColorAnimation.To = Colors.Blue;
-            backgroundColorAnimation.Duration = new Duration(TimeSpan.FromSeconds(3));
+            ColorAnimation foregroundColorAnimation = new ColorAnimation();
+            foregroundColorAnimation.From = Colors.HotPink;
+            foregroundColorAnimation.To = Colors.Blue;
+            foregroundColorAnimation.Duration = new Duration(TimeSpan.FromSeconds(3));
 
             Storyboard sb = new Storyboard();
-            Storyboard.SetTarget(backgroundColorAnimation, sButton); //could've done this in xaml.
+            Storyboard.SetTarget(foregroundColorAnimation, sButton); //could've done this in xaml.
             // The explicit Foreground="Black" in the XAML gives this path a SolidColorBrush whose
             // Color can be animated. This changes the text colour of S.
-            Storyboard.SetTargetProperty(backgroundColorAnimation, new PropertyPath("(Button.Foreground).(SolidColorBrush.Color)")); //choose specific brush property. Can't do animation directly on "button"
+            Storyboard.SetTargetProperty(foregroundColorAnimation, new PropertyPath("(Button.Foreground).(SolidColorBrush.Color)")); //choose specific brush property. Can't do animation directly on "button"
             
-            sb.Children.Add(backgroundColorAnimation);
+            sb.Children.Add(foregroundColorAnimation);
             Storyboard.SetTarget(buttonAnimation, wButton);
             Storyboard.SetTargetProperty(buttonAnimation, new PropertyPath("(Button.Height)"));
             sb.Children.Add(buttonAnimation);
